@@ -329,7 +329,7 @@ namespace IP_Checker
                         }
                         if (cancel) break;
                     }
-                    MessageBox.Show("Opration Stopped", "Stop", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("Operation Stopped", "Stop", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     buttonCheck.Enabled = true;
                     return;
                 }
