@@ -34,7 +34,7 @@ namespace IP_Checker
             errorMessage = string.Empty;
             try
             {
-                System.Net.NetworkInformation.Ping pingSender = new System.Net.NetworkInformation.Ping();
+                using (System.Net.NetworkInformation.Ping pingSender = new System.Net.NetworkInformation.Ping())
                 foreach (string ip in ipList)
                 {
                     // Everything runs on the UI thread, so this is where a Cancel click gets to
@@ -285,9 +285,9 @@ namespace IP_Checker
                     }
                 }
                 
-                // A non-empty count runs that many passes. An empty one runs until Cancel or an
-                // exception.
-                if (textBoxRepeat.Text != string.Empty)
+                // A count, or one pass without Repeat, runs that many passes. Repeat with an empty
+                // count (outRepInt 0) runs until Cancel or an exception.
+                if (outRepInt > 0)
                 {
                     for (int m = 0; m < outRepInt; m++)
                     {

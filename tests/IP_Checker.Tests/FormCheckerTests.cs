@@ -83,6 +83,9 @@ namespace IP_Checker.Tests
             Set("textBoxIP3", "0-1");
             Set("textBoxIP4", "1;3-2");
             Set("textBoxDelay", "0");
+            // Without Repeat, a count and path left empty from an earlier Repeat are ignored.
+            Set("textBoxRepeat", "");
+            Set("textBoxSave", "");
 
             Press("buttonCheck");
 
