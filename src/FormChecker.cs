@@ -29,7 +29,6 @@ namespace IP_Checker
         /// </summary>
         private bool PingIP(ArrayList ipList, out string outputIP)
         {
-            long pingtime = -1;
             outputIP = string.Empty;
             errorMessage = string.Empty;
             try
@@ -50,8 +49,7 @@ namespace IP_Checker
                     }
                     else
                     {
-                        pingtime = reply.RoundtripTime;
-                        outputIP += ip + " - Time(ms): " + pingtime + "\r\n";
+                        outputIP += ip + " - Time(ms): " + reply.RoundtripTime + "\r\n";
                     }
                     // The delay follows every address, the last one included.
                     System.Threading.Thread.Sleep(Convert.ToInt32(textBoxDelay.Text));
@@ -78,8 +76,7 @@ namespace IP_Checker
             try
             {
                 string[] elements;
-                int count = ipArray.Length;
-                for (int i = 0; i < count; i++)
+                for (int i = 0; i < ipArray.Length; i++)
                 {
                     Application.DoEvents();
                     // Only the first hyphen splits, so "1-2-3" or a leading minus fails conversion
@@ -91,8 +88,7 @@ namespace IP_Checker
                         int g = Convert.ToInt32(ipArray[i].Substring(dlIndx + 1));
                         // Reversed bounds are swapped rather than rejected.
                         if (d > g) { int tmp = d; d = g; g = tmp; }
-                        int c = g - d;
-                        elements = new string[c + 1];
+                        elements = new string[g - d + 1];
                         int cnt = 0;
                         for (int j = d; j <= g; j++) { elements[cnt] = j.ToString(); cnt++; }
                         ipArrayList.AddRange(elements);
