@@ -83,14 +83,14 @@ namespace IP_Checker
                     // and the method returns false.
                     if (ipArray[i].Contains("-"))
                     {
-                        int dlIndx = ipArray[i].IndexOf("-");
-                        int d = Convert.ToInt32(ipArray[i].Substring(0, dlIndx));
-                        int g = Convert.ToInt32(ipArray[i].Substring(dlIndx + 1));
+                        int hyphenIndex = ipArray[i].IndexOf("-");
+                        int lower = Convert.ToInt32(ipArray[i].Substring(0, hyphenIndex));
+                        int upper = Convert.ToInt32(ipArray[i].Substring(hyphenIndex + 1));
                         // Reversed bounds are swapped rather than rejected.
-                        if (d > g) { int tmp = d; d = g; g = tmp; }
-                        elements = new string[g - d + 1];
+                        if (lower > upper) { int tmp = lower; lower = upper; upper = tmp; }
+                        elements = new string[upper - lower + 1];
                         int cnt = 0;
-                        for (int j = d; j <= g; j++) { elements[cnt] = j.ToString(); cnt++; }
+                        for (int j = lower; j <= upper; j++) { elements[cnt] = j.ToString(); cnt++; }
                         ipArrayList.AddRange(elements);
                     }
                     else ipArrayList.Add(ipArray[i]);
